@@ -49,9 +49,8 @@ public class Endless_Settings : MonoBehaviour {
 			Loses = PlayerPrefs.GetInt ("Deaths");
 			lText.text = Loses.ToString ();
 		}
-		// Only the presence of "LosesOn" is tested, so the counter display is turned on whenever
-		// the key exists.
-		if (PlayerPrefs.HasKey ("LosesOn")) {
+		// The counter display is turned on only when the stored flag is 1.
+		if (PlayerPrefs.HasKey ("LosesOn") && PlayerPrefs.GetInt ("LosesOn") == 1) {
 			int LOn = 0;
 			LOn = PlayerPrefs.GetInt ("LosesOn");
 			loseText.SetActive (true);
@@ -98,6 +97,7 @@ public class Endless_Settings : MonoBehaviour {
 
 	public void VolumeOn(){
 		AudioListener.volume = 1;
+		PlayerPrefs.SetFloat ("Volume", 1);
 		volumeOn.SetActive (true);
 		volumeOff.SetActive (false);
 		Time.timeScale = 0;  
@@ -106,6 +106,7 @@ public class Endless_Settings : MonoBehaviour {
 
 	public void VolumeOff(){
 		AudioListener.volume = 0;
+		PlayerPrefs.SetFloat ("Volume", 0);
 		volumeOn.SetActive (false);
 		volumeOff.SetActive (true);
 		Time.timeScale = 0;  

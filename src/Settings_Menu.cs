@@ -130,6 +130,7 @@ public class Settings_Menu : MonoBehaviour
     {
 
         AudioListener.volume = 1f;
+        PlayerPrefs.SetFloat("Volume", 1f);
         volumeOn.SetActive(true);
         volumeOff.SetActive(false);
         Time.timeScale = 0;
@@ -141,6 +142,7 @@ public class Settings_Menu : MonoBehaviour
     {
 
         AudioListener.volume = 0f;
+        PlayerPrefs.SetFloat("Volume", 0f);
         volumeOn.SetActive(false);
         volumeOff.SetActive(true);
         Time.timeScale = 0;
