@@ -101,7 +101,6 @@ public class Endless_Settings : MonoBehaviour {
 		volumeOn.SetActive (true);
 		volumeOff.SetActive (false);
 		Time.timeScale = 0;  
-		Time.timeScale = 1;
 	}
 
 	public void VolumeOff(){
@@ -110,7 +109,6 @@ public class Endless_Settings : MonoBehaviour {
 		volumeOn.SetActive (false);
 		volumeOff.SetActive (true);
 		Time.timeScale = 0;  
-		Time.timeScale = 1;
 		PlayerPrefs.Save ();
 	}
 

@@ -28,8 +28,11 @@ public class PingPong : MonoBehaviour
             if (timer <= 0)
             {
                 // The sine is mapped to 0..1, so the marker sweeps between y 1.85 and -3.2; at sin
-                // 0 it sits midway, at -0.675.
-                transform.position = Vector3.Lerp(pos1, pos2, (Mathf.Sin(speed * Time.time)+1)/2);
+                // 0 it sits midway, at -0.675. Once speed is 0 the marker stays where it stopped.
+                if (speed != 0)
+                {
+                    transform.position = Vector3.Lerp(pos1, pos2, (Mathf.Sin(speed * Time.time)+1)/2);
+                }
                 timer = 0;
                 okay = true;
             }

@@ -134,7 +134,6 @@ public class Settings_Menu : MonoBehaviour
         volumeOn.SetActive(true);
         volumeOff.SetActive(false);
         Time.timeScale = 0;
-        Time.timeScale = 1;
 
     }
 
@@ -146,7 +145,6 @@ public class Settings_Menu : MonoBehaviour
         volumeOn.SetActive(false);
         volumeOff.SetActive(true);
         Time.timeScale = 0;
-        Time.timeScale = 1;
 
 
 

@@ -104,6 +104,7 @@ public class GameTests
         var settings = Find<Settings_Menu>();
         var marker = Find<PingPong>().transform;
         Commands.Run("press Settings_Menu.OpenSettings");
+        Commands.Run("press Settings_Menu.VolumeOff");
         float y = marker.position.y;
         Engine.Run(1);
         Assert.Equal(0, Time.timeScale);
@@ -180,6 +181,9 @@ public class GameTests
         Engine.Boot("Endless");
         Engine.Frame();
         Assert.False(Find<Endless_Settings>().loseText.activeSelf);
+        Commands.Run("press Endless_Settings.OpenSettings");
+        Commands.Run("press Endless_Settings.VolumeOn");
+        Assert.Equal(0, Time.timeScale);
         Commands.Run("press Endless_Settings.LosingOn");
         Engine.Boot("Endless");
         Engine.Frame();
