@@ -45,14 +45,10 @@ public class Endless_Settings : MonoBehaviour {
 		Loses = PlayerPrefs.GetInt ("Deaths");
 		lText.text = PlayerPrefs.GetInt ("Deaths").ToString ();
 		if (PlayerPrefs.HasKey ("Deaths")) {
-			int Loses = 0;
-			Loses = PlayerPrefs.GetInt ("Deaths");
 			lText.text = Loses.ToString ();
 		}
 		// The counter display is turned on only when the stored flag is 1.
 		if (PlayerPrefs.HasKey ("LosesOn") && PlayerPrefs.GetInt ("LosesOn") == 1) {
-			int LOn = 0;
-			LOn = PlayerPrefs.GetInt ("LosesOn");
 			loseText.SetActive (true);
 			loseTextOn.SetActive (true);
 			loseTextOff.SetActive (false);
