@@ -69,12 +69,12 @@ public class Safe_Zone : MonoBehaviour
 
 
 
-    public void OnTriggerEnter2D(Collider2D safeZone)
+    public void OnTriggerEnter2D(Collider2D collision)
     {
 
 
         // Only the object tagged "Player" turns the zone green.
-        if (safeZone.gameObject.tag == "Player")
+        if (collision.gameObject.tag == "Player")
         {
             green = true;
             safe = true;
@@ -83,11 +83,11 @@ public class Safe_Zone : MonoBehaviour
 
     }
 
-    public void OnTriggerExit2D(Collider2D dangerZone)
+    public void OnTriggerExit2D(Collider2D collision)
     {
 
         // Leaving the zone after the level is complete keeps it green.
-        if (dangerZone.gameObject.tag == "Player" && Player_Controller.complete == false)
+        if (collision.gameObject.tag == "Player" && Player_Controller.complete == false)
         {
             green = false;
             safe = false;
